@@ -234,6 +234,7 @@ namespace CPS_NoneDisplay
                             if (this.dGV.CurrentCell.Value != null && this.dGV.CurrentCell.Value.ToString() != "")
                             {
                                 this.dGV.Rows[rowIndex].ReadOnly = false;
+                                foreach (DataGridViewCell cell in this.dGV.Rows[rowIndex].Cells) cell.ReadOnly = false;
                                 this.dGV.Rows[rowIndex].Cells[0].ReadOnly = true;
 
 
@@ -1001,6 +1002,7 @@ namespace CPS_NoneDisplay
                 else
                 {
                     dGV.Rows[i].ReadOnly = false;
+                    foreach (DataGridViewCell cell in dGV.Rows[i].Cells) cell.ReadOnly = false;
                     dGV.Rows[i].Cells[0].ReadOnly = true;
                     dGV.Rows[i].Cells[1].Value = channelInforData.dataChannelInfor[i].RxFreq;
                     dGV.Rows[i].Cells[2].Value = channelInforData.dataChannelInfor[i].TxFreq;

@@ -4,6 +4,10 @@ using System.Globalization;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Xunit;
+
+// The channel window keeps its channels in a static field, so one window at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace CPS_NoneDisplay.Tests
 {
