@@ -1485,6 +1485,8 @@ namespace CPS_NoneDisplay
                 editTxt.KeyPress -= new KeyPressEventHandler(Cells_KeyPress2);
                 editTxt.KeyPress -= new KeyPressEventHandler(Cells_KeyPress3);
                 editTxt.KeyPress -= new KeyPressEventHandler(Cells_KeyPress4);
+                editTxt.KeyDown -= new KeyEventHandler(Cells_KeyDown);
+                editTxt.KeyDown += new KeyEventHandler(Cells_KeyDown);
             }
             switch (columnIndex)
             {

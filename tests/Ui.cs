@@ -43,6 +43,16 @@ namespace CPS_NoneDisplay.Tests
         }
 
         /// <summary>
+        /// Presses keys in the editing control of the cell being edited, as its KeyDown sees them.
+        /// </summary>
+        public static void Press(DataGridView grid, Keys keys)
+        {
+            Control editor = grid.EditingControl;
+            grid.FindForm().ActiveControl = editor;
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { new KeyEventArgs(keys) });
+        }
+
+        /// <summary>
         /// Runs the action, closing each message box it shows; returns their texts.
         /// </summary>
         public static List<string> Messages(Action action)
