@@ -467,7 +467,7 @@ namespace CPS_NoneDisplay
                         break;
                     case 9:
                         int itIdx = this.Col_Signal.Items.IndexOf(this.dGV.CurrentCell.Value);
-                        if (itIdx == 0 && channelInforData.dataChannelInfor[rowIndex].RxCtsDcs == "Off" || channelInforData.dataChannelInfor[rowIndex].RxCtsDcs == "关")
+                        if (itIdx == 0 && (channelInforData.dataChannelInfor[rowIndex].RxCtsDcs == "Off" || channelInforData.dataChannelInfor[rowIndex].RxCtsDcs == "关"))
                         {
                             channelInforData.dataChannelInfor[rowIndex].SqueryMode = 0;
                             this.dGV.Rows[rowIndex].Cells[14].Value = this.Col_SQMode.Items[0];
