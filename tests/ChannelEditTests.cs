@@ -12,8 +12,7 @@ namespace CPS_NoneDisplay.Tests
             List<int> columns = new List<int>();
             for (int column = 0; column < grid.ColumnCount; column++)
             {
-                grid.CurrentCell = grid.Rows[row].Cells[column];
-                if (grid.IsCurrentCellInEditMode || grid.BeginEdit(true))
+                if (Ui.BeginEdit(grid, row, column))
                 {
                     columns.Add(column);
                 }

@@ -5,15 +5,6 @@ namespace CPS_NoneDisplay.Tests
 {
     public class CopyPasteTests
     {
-        static void EditWithoutLeaving(DataGridView grid, int row, int column)
-        {
-            grid.CurrentCell = grid.Rows[row].Cells[column];
-            if (!grid.IsCurrentCellInEditMode)
-            {
-                grid.BeginEdit(true);
-            }
-        }
-
         [Fact]
         public void CtrlVPastesABlockFromTheEditedCellAndCtrlCCopiesIt()
         {
@@ -21,7 +12,7 @@ namespace CPS_NoneDisplay.Tests
             {
                 DataGridView grid = main.formChannelInfo.dGV;
                 Ui.Edit(grid, 0, 1, "435.12");
-                EditWithoutLeaving(grid, 0, 1);
+                Ui.BeginEdit(grid, 0, 1);
                 Clipboard.SetText("435.12500\t436.00000");
                 Ui.Press(grid, Keys.Control | Keys.V);
                 Assert.Equal("435.12500", grid.Rows[0].Cells[1].Value);
@@ -29,7 +20,7 @@ namespace CPS_NoneDisplay.Tests
                 grid.EndEdit();
                 Assert.Equal("435.12500", main.dataApplication.dataChannelInfor[0].RxFreq);
 
-                EditWithoutLeaving(grid, 0, 1);
+                Ui.BeginEdit(grid, 0, 1);
                 ((TextBox)grid.EditingControl).Select(0, 0);
                 Clipboard.SetText("none");
                 Ui.Press(grid, Keys.Control | Keys.C);
@@ -49,7 +40,7 @@ namespace CPS_NoneDisplay.Tests
                 DataGridView grid = main.formChannelInfo.dGV;
                 Ui.Edit(grid, 15, 1, "435");
                 Ui.Edit(grid, 15, 2, "436");
-                EditWithoutLeaving(grid, 15, 1);
+                Ui.BeginEdit(grid, 15, 1);
                 Clipboard.SetText("437.00000\r\n438.00000\r\n");
                 Assert.Equal(new[] { "粘贴区域大小不一致" }, Ui.Messages(() => Ui.Press(grid, Keys.Control | Keys.V)));
             }

@@ -1,3 +1,6 @@
+using System;
+using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using CPS_NoneDisplay.Data;
 using Xunit;
@@ -27,6 +30,45 @@ namespace CPS_NoneDisplay.Tests
                 Assert.Equal(firstPower, ((DataGridViewComboBoxColumn)grid.Columns[5]).Items[0]);
                 Assert.Equal(lang, FormMain.GetLang());
                 Assert.Equal(off, main.dataApplication.dataChannelInfor[0].RxCtsDcs);
+            }
+        }
+
+        [Fact]
+        public void ClosedChannelWindowComesBackWithItsEditsAndTheMainWindowEndsTheProgram()
+        {
+            FormMain main = Ui.Start("en-US");
+            FormChannelInfo channels = main.formChannelInfo;
+            Ui.Edit(channels.dGV, 0, 1, "435.125");
+
+            channels.Close();
+            Application.DoEvents();
+            Assert.False(channels.Visible);
+            Assert.False(channels.IsDisposed);
+
+            main.menuChannelInfo.PerformClick();
+            Application.DoEvents();
+            Assert.True(channels.Visible);
+            Assert.Equal("435.12500", channels.dGV.Rows[0].Cells[1].Value);
+
+            main.Close();
+            Application.DoEvents();
+            Assert.True(main.IsDisposed);
+        }
+
+        [Fact]
+        public void PointerLeavingTheGridShowsTheStoredChannelsAgain()
+        {
+            using (FormMain main = Ui.Start("en-US"))
+            {
+                DataGridView grid = main.formChannelInfo.dGV;
+                Ui.Edit(grid, 0, 1, "435");
+                grid.Rows[0].Cells[2].Value = "999";
+                grid.Rows[0].Cells[5].Value = "Low";
+
+                Cursor.Position = grid.PointToScreen(new Point(grid.Width + 50, grid.Height + 50));
+                typeof(Control).GetMethod("OnMouseLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { EventArgs.Empty });
+                Assert.Equal("435.00000", grid.Rows[0].Cells[2].Value);
+                Assert.Equal("High", grid.Rows[0].Cells[5].Value);
             }
         }
     }

@@ -27,12 +27,20 @@ namespace CPS_NoneDisplay.Tests
         }
 
         /// <summary>
+        /// Makes the cell current and starts editing it; false when it takes no input.
+        /// </summary>
+        public static bool BeginEdit(DataGridView grid, int row, int column)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            return grid.IsCurrentCellInEditMode || grid.BeginEdit(true);
+        }
+
+        /// <summary>
         /// Types text into a cell and leaves it; false when the cell takes no input.
         /// </summary>
         public static bool Edit(DataGridView grid, int row, int column, string text)
         {
-            grid.CurrentCell = grid.Rows[row].Cells[column];
-            if (!grid.IsCurrentCellInEditMode && !grid.BeginEdit(true))
+            if (!BeginEdit(grid, row, column))
             {
                 return false;
             }
