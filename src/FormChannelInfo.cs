@@ -837,6 +837,11 @@ namespace CPS_NoneDisplay
                                     this.dGV.Rows[rowIndex].Cells[20].Value = "";
                                     channelInforData.dataChannelInfor[rowIndex].Frequency_measuring_code_1 = "";
                                 }
+                            }
+                            catch
+                            { }
+                            try
+                            {
                                 if (double.Parse(this.dGV.Rows[rowIndex].Cells[21].Value.ToString()) > 255)
                                 {
                                     this.dGV.Rows[rowIndex].Cells[21].Value = "";
@@ -1226,6 +1231,11 @@ namespace CPS_NoneDisplay
                                     this.dGV.Rows[i].Cells[20].Value = "";
                                     channelInforData.dataChannelInfor[i].Frequency_measuring_code_1 = "";
                                 }
+                            }
+                            catch
+                            { }
+                            try
+                            {
                                 if (double.Parse(this.dGV.Rows[i].Cells[21].Value.ToString()) > 255)
                                 {
                                     this.dGV.Rows[i].Cells[21].Value = "";
