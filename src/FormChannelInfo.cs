@@ -1369,6 +1369,8 @@ namespace CPS_NoneDisplay
                 this.Col_Power.Items.Clear();
                 this.Col_Power.Items.Add("High");
                 this.Col_Power.Items.Add("Low");
+                this.Col_RxCTS.Items[0] = "Off";
+                this.Col_TxCTS.Items[0] = "Off";
                 this.Col_BandWide.Items.Clear();
                 this.Col_BandWide.Items.Add("Narrow");
                 this.Col_BandWide.Items.Add("Wide");
