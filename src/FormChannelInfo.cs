@@ -1718,7 +1718,7 @@ namespace CPS_NoneDisplay
         }
         private void Cells_KeyPress4(object sender, KeyPressEventArgs e)
         {
-            if (char.IsNumber(e.KeyChar) || (e.KeyChar >= '.') || e.KeyChar == 8)
+            if (char.IsNumber(e.KeyChar) || (e.KeyChar == '.') || e.KeyChar == 8)
             {
                 e.Handled = false;
             }
