@@ -46,16 +46,15 @@ namespace CPS_NoneDisplay.Data
         /// </summary>
         public static bool check(byte[] data)
         {
-            byte datalen = 0;
-            datalen = (byte)(data[1] + data[2] + data[3]);
+            byte sum = (byte)(data[1] + data[2] + data[3]);
             if (data[1] > 6)
             {
                 for (int i = 0; i < data[1] - 6; i++)
                 {
-                    datalen += data[i + 4];
+                    sum += data[i + 4];
                 }
             }
-            if (datalen == data[data[1] - 2])
+            if (sum == data[data[1] - 2])
                 return true;
             else
                 return false;

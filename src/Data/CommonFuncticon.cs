@@ -362,13 +362,11 @@ namespace CPS_NoneDisplay.Data
         private static string Cyclic_Shift_Processing(string basic2code)
         {
             int code_len = basic2code.Length;
-            string str_basic2result = "";
             StringBuilder sb = new StringBuilder(basic2code);
             char bit_tmp = sb[code_len - 1];
             sb.Remove(code_len - 1, 1);
             sb.Insert(0, bit_tmp);
-            str_basic2result = sb.ToString();
-            return str_basic2result;
+            return sb.ToString();
         }
 
         /// <summary>
@@ -410,19 +408,19 @@ namespace CPS_NoneDisplay.Data
                             detected_flag = true;
                             // Inverted rows are complements of normal rows, so the bits are
                             // flipped before taking the octal digits.
-                            StringBuilder neg_bit_count = new StringBuilder(buf_need2basic);
-                            for (int i = 0; i < neg_bit_count.Length; i++)
+                            StringBuilder inverted_bits = new StringBuilder(buf_need2basic);
+                            for (int i = 0; i < inverted_bits.Length; i++)
                             {
                                 if (buf_need2basic[i] == '1')
                                 {
-                                    neg_bit_count[i] = '0';
+                                    inverted_bits[i] = '0';
                                 }
                                 else
                                 {
-                                    neg_bit_count[i] = '1';
+                                    inverted_bits[i] = '1';
                                 }
                             }
-                            buf_need2basic = neg_bit_count.ToString();
+                            buf_need2basic = inverted_bits.ToString();
                             buf_need2basic = Basic2str_To_Octal(buf_need2basic, 3, 3);
                             code_list.Add(int.Parse(buf_need2basic));
                             // Display form is "D", three octal digits, then 'I' or 'N', as in
@@ -502,19 +500,19 @@ namespace CPS_NoneDisplay.Data
                             if (Array.IndexOf(CommonFuncticon.str_ICTCSS_DCS_Code, buf_need2basic) > -1)
                             {
                                 detected_flag = true;
-                                StringBuilder neg_bit_count = new StringBuilder(buf_need2basic);
-                                for (int i = 0; i < neg_bit_count.Length; i++)
+                                StringBuilder inverted_bits = new StringBuilder(buf_need2basic);
+                                for (int i = 0; i < inverted_bits.Length; i++)
                                 {
                                     if (buf_need2basic[i] == '1')
                                     {
-                                        neg_bit_count[i] = '0';
+                                        inverted_bits[i] = '0';
                                     }
                                     else
                                     {
-                                        neg_bit_count[i] = '1';
+                                        inverted_bits[i] = '1';
                                     }
                                 }
-                                buf_need2basic = neg_bit_count.ToString();
+                                buf_need2basic = inverted_bits.ToString();
                                 buf_need2basic = Basic2str_To_Octal(buf_need2basic, 3, 3);
                                 code_list.Add(int.Parse(buf_need2basic));
                                 buf_need2basic = buf_need2basic.Insert(0, "D");
