@@ -105,8 +105,8 @@ namespace CPS_NoneDisplay
                 {
                     case 1:
                     case 2:
-                        bool iffloat = false;
-                        bool iffloat1 = false;
+                        bool hasPoint = false;
+                        bool freqFormatOk = false;
                         if (dgvValue != "" && dgvValue !=null)
                         {
                             //判断是否存在两个浮点数
@@ -114,9 +114,9 @@ namespace CPS_NoneDisplay
                             {
                                 if (c == '.')
                                 {
-                                    if (!iffloat)
+                                    if (!hasPoint)
                                     {
-                                        iffloat = true;
+                                        hasPoint = true;
                                     }
                                     else
                                     {
@@ -136,15 +136,15 @@ namespace CPS_NoneDisplay
                                         {
                                             this.dGV.CurrentCell.Value = channelInforData.dataChannelInfor[rowIndex].TxFreq;
                                         }
-                                        iffloat1 = false;
+                                        freqFormatOk = false;
                                         return;
                                         
                                     }
                                 }
                             }
-                            iffloat1 = true;
+                            freqFormatOk = true;
                         }
-                        if (iffloat1)
+                        if (freqFormatOk)
                         {
                             try
                             {
@@ -173,7 +173,7 @@ namespace CPS_NoneDisplay
                                 {
                                     this.dGV.CurrentCell.Value = channelInforData.dataChannelInfor[rowIndex].TxFreq;
                                 }
-                                break;;
+                                break;
                             }
                         
 
@@ -194,15 +194,15 @@ namespace CPS_NoneDisplay
                             theValue = double.Parse(dgvValue) * 100000;
                             if (theValue % 625 != 0 && theValue % 500 != 0)
                             {
-                                short attemp1 = (short)(theValue % 625);
-                                short attemp2 = (short)(theValue % 500);
-                                short attemp3 = 0;
-                                if(attemp1 < attemp2)
-                                    attemp3 = 625;
+                                short rest625 = (short)(theValue % 625);
+                                short rest500 = (short)(theValue % 500);
+                                short step = 0;
+                                if(rest625 < rest500)
+                                    step = 625;
                                 else
-                                    attemp3 = 500;
-                                int attemp = (int)(theValue / attemp3) ;
-                                theValue = attemp * attemp3;
+                                    step = 500;
+                                int steps = (int)(theValue / step) ;
+                                theValue = steps * step;
                                 theValue /= 100000;
                                 dgvValue = theValue.ToString();
                                 for (int i = dgvValue.Length; i < 9; i++)
@@ -325,8 +325,8 @@ namespace CPS_NoneDisplay
           
                         if (this.dGV.CurrentCell.Value != null)
                         {
-                            string xmlValue = this.dGV.CurrentCell.Value.ToString();
-                            xmlValue = xmlValue.ToUpper();
+                            string cellText = this.dGV.CurrentCell.Value.ToString();
+                            cellText = cellText.ToUpper();
                             int chaInt = Col_RxCTS.Items.IndexOf(this.dGV.CurrentCell.Value);
                             if (chaInt == -1)
                             {
@@ -334,26 +334,26 @@ namespace CPS_NoneDisplay
                                 int tmpLength;
                                 try
                                 {
-                                    tmpLength = xmlValue.Length;
+                                    tmpLength = cellText.Length;
                                 }
                                 catch
                                 {
                                    tmpLength = 0;
                                 }
-                                if (xmlValue != "" && xmlValue != null && tmpLength!=0)
+                                if (cellText != "" && cellText != null && tmpLength!=0)
                                 {
 
-                                    if (xmlValue[0] == 'D' && tmpLength == 5)
+                                    if (cellText[0] == 'D' && tmpLength == 5)
                                     {
-                                        if (xmlValue[1] >= 48 && xmlValue[1] <= 55)
+                                        if (cellText[1] >= 48 && cellText[1] <= 55)
                                         {
-                                            if (xmlValue[2] >= 48 && xmlValue[2] <= 55)
+                                            if (cellText[2] >= 48 && cellText[2] <= 55)
                                             {
-                                                if (xmlValue[3] >= 48 && xmlValue[3] <= 55)
+                                                if (cellText[3] >= 48 && cellText[3] <= 55)
                                                 {
-                                                    if (xmlValue[4] == 'I' || xmlValue[4] == 'N')
+                                                    if (cellText[4] == 'I' || cellText[4] == 'N')
                                                     {
-                                                        UpdateCTSCDS(rowIndex, columnIndex, xmlValue);
+                                                        UpdateCTSCDS(rowIndex, columnIndex, cellText);
                                                          break;
 
                                                     }
@@ -631,25 +631,25 @@ namespace CPS_NoneDisplay
                         {
                             if (channelInforData.dataChannelInfor[rowIndex].Test_Code_Type == 0)
                             {
-                                string xmlValue = this.dGV.CurrentCell.Value.ToString();
-                                if (xmlValue.Length == 5 && (xmlValue[0] == 'D' || xmlValue[0] == 'd'))
+                                string cellText = this.dGV.CurrentCell.Value.ToString();
+                                if (cellText.Length == 5 && (cellText[0] == 'D' || cellText[0] == 'd'))
                                 {
-                                    if (xmlValue[1] >= 48 && xmlValue[1] <= 55)
+                                    if (cellText[1] >= 48 && cellText[1] <= 55)
                                     {
-                                        if (xmlValue[2] >= 48 && xmlValue[2] <= 55)
+                                        if (cellText[2] >= 48 && cellText[2] <= 55)
                                         {
-                                            if (xmlValue[3] >= 48 && xmlValue[3] <= 55)
+                                            if (cellText[3] >= 48 && cellText[3] <= 55)
                                             {
-                                                if (xmlValue[4] == 'I' || xmlValue[4] == 'N' || xmlValue[4] == 'n' || xmlValue[4] == 'i')
+                                                if (cellText[4] == 'I' || cellText[4] == 'N' || cellText[4] == 'n' || cellText[4] == 'i')
                                                 {
-                                                    this.dGV.CurrentCell.Value = xmlValue.ToUpper();
+                                                    this.dGV.CurrentCell.Value = cellText.ToUpper();
                                                     if (columnIndex == 20)
                                                     {
-                                                        channelInforData.dataChannelInfor[rowIndex].Frequency_measuring_code_1 = xmlValue.ToUpper();
+                                                        channelInforData.dataChannelInfor[rowIndex].Frequency_measuring_code_1 = cellText.ToUpper();
                                                     }
                                                     else
                                                     {
-                                                        channelInforData.dataChannelInfor[rowIndex].Frequency_measuring_code_2 = xmlValue.ToUpper();
+                                                        channelInforData.dataChannelInfor[rowIndex].Frequency_measuring_code_2 = cellText.ToUpper();
                                                     }
                                                     break;
 
@@ -658,7 +658,7 @@ namespace CPS_NoneDisplay
 
                                         }
                                     }
-                                    if (xmlValue.Contains("N") || xmlValue.Contains("I") || xmlValue.Contains("n") || xmlValue.Contains("i"))
+                                    if (cellText.Contains("N") || cellText.Contains("I") || cellText.Contains("n") || cellText.Contains("i"))
                                     {
                                         if (columnIndex == 20)
                                         {
@@ -673,17 +673,17 @@ namespace CPS_NoneDisplay
                                     {
                                         if (columnIndex == 20)
                                         {
-                                            channelInforData.dataChannelInfor[rowIndex].Frequency_measuring_code_1 = xmlValue;
+                                            channelInforData.dataChannelInfor[rowIndex].Frequency_measuring_code_1 = cellText;
                                         }
                                         else
                                         {
-                                            channelInforData.dataChannelInfor[rowIndex].Frequency_measuring_code_2 = xmlValue;
+                                            channelInforData.dataChannelInfor[rowIndex].Frequency_measuring_code_2 = cellText;
                                         }
                                     }
                                 }
                                 else
                                 {
-                                    if (xmlValue.Contains("n") || xmlValue.Contains("i") || xmlValue.Contains("N") || xmlValue.Contains("I"))
+                                    if (cellText.Contains("n") || cellText.Contains("i") || cellText.Contains("N") || cellText.Contains("I"))
                                     {
                                         if (columnIndex == 20)
                                         {
@@ -930,7 +930,6 @@ namespace CPS_NoneDisplay
                 SendKeys.Send("{TAB}");
                 if (this.dGV.CurrentCell != null)
                 {
-                    int rowIdex = this.dGV.CurrentCell.RowIndex;
                     int columnIndex = this.dGV.CurrentCell.ColumnIndex;
                     if (columnIndex == 9)
                     {
@@ -1247,7 +1246,7 @@ namespace CPS_NoneDisplay
                         }
                     }
 
-                    if (Convert.ToUInt16(channelInforData.dataChannelInfor[i].RxFreq.Length) > 3)
+                    if (channelInforData.dataChannelInfor[i].RxFreq.Length > 3)
                     {
                         if (Convert.ToUInt16(channelInforData.dataChannelInfor[i].RxFreq.Substring(0, 3)) < this.theMinFreq || Convert.ToUInt16(channelInforData.dataChannelInfor[i].RxFreq.Substring(0, 3)) > this.theMaxFreq)
                         {
@@ -1385,7 +1384,7 @@ namespace CPS_NoneDisplay
                 this.Col_Signal.Items.Add("Dtmf");
                 this.Col_PTTID.Items.Clear();
                 this.Col_PTTID.Items.Add("None");
-                this.Col_PTTID.Items.Add("Begin Tx"); ;
+                this.Col_PTTID.Items.Add("Begin Tx");
                 this.Col_PTTID.Items.Add("End Tx");
                 this.Col_PTTID.Items.Add("Both");
                 this.Col_Cepstrum.Items.Clear();
@@ -1421,7 +1420,7 @@ namespace CPS_NoneDisplay
 
                 this.Text = "Channel Information";
             }
-            LoadData(channelInforData.dataChannelInfor);;
+            LoadData(channelInforData.dataChannelInfor);
         }
 
 
